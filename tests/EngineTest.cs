@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in keeps its state in statics, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts each test on an empty scene and fresh PlayerPrefs, and keeps what the run prints.
+/// </summary>
+public abstract class EngineTest : IDisposable
+{
+    protected const float FrameTime = 1f / 30f;
+    readonly TextWriter console = Console.Out;
+    readonly StringWriter output = new StringWriter();
+
+    protected EngineTest()
+    {
+        EngineHost.Reset();
+        PlayerPrefs.DeleteAll();
+        MenuManager.Next = false;
+        MenuManager.Sceneselected = null;
+        Console.SetOut(output);
+    }
+
+    /// <summary>
+    /// What the scripts and the stand-ins have printed so far.
+    /// </summary>
+    protected string Printed
+    {
+        get { return output.ToString(); }
+    }
+
+    protected static void Frames(int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            EngineHost.Frame(FrameTime);
+        }
+    }
+
+    protected static void Wait(float seconds)
+    {
+        Frames((int)Math.Ceiling(seconds / FrameTime - 0.001f));
+    }
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
+    }
+}
