@@ -21,6 +21,7 @@ public abstract class EngineTest : IDisposable
         PlayerPrefs.DeleteAll();
         MenuManager.Next = false;
         MenuManager.Sceneselected = null;
+        EngineHost.SceneBuilder = Scenes.Build;
         Console.SetOut(output);
     }
 
@@ -30,6 +31,20 @@ public abstract class EngineTest : IDisposable
     protected string Printed
     {
         get { return output.ToString(); }
+    }
+
+    /// <summary>
+    /// Loads a scene with the example's scene code and runs its first frame.
+    /// </summary>
+    protected static void Load(string scene)
+    {
+        EngineHost.LoadScene(scene);
+        Frames(1);
+    }
+
+    protected static T Find<T>(string name)
+    {
+        return GameObject.Find(name).GetComponent<T>();
     }
 
     protected static void Frames(int count)
