@@ -87,9 +87,6 @@ public class GameManager : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // LevelDetail runs before the Find loop below. At this point it reads Spawnpoint as
-        // assigned in the Inspector, not the W1..W30 lookup.
-        LevelDetail(LevelSelection.Levelno);
         Togel = true;
         currentScore = 0;
         // Every level opens on the intro screen. The player object stays inactive until StartGame
@@ -103,8 +100,9 @@ public class GameManager : MonoBehaviour
         {
             Spawnpoint[i] = GameObject.Find("W" + (i + 1));
         }
-        // Defenders are spawned after the lookup, so they use the W-named points: W10, W6, W9 and
-        // W21.
+        // The level's dinosaurs and the defenders are spawned after the lookup, so they use the
+        // W-named points; the defenders stand at W10, W6, W9 and W21.
+        LevelDetail(LevelSelection.Levelno);
         InstantiateDeffender();
         //Banner ads Require for every scene we need call this method
         AdsManager.Instance.ShowAppLovinBannerAd();
