@@ -30,10 +30,12 @@ public class RaycastTodedect : MonoBehaviour
                 // raw hitpoints.
                 Health.value = hit.collider.gameObject.GetComponent<DinoAI>()._health.hitpoints;//get the Dino health to show its hitpoints
                 HealthBar.SetActive(true);//Show our HealthBar Object
+                detected = true;
             }
             else
             {
                 HealthBar.SetActive (false);// if our raycaster not targeted on the Dino, We hide our healthbar
+                detected = false;
             }
         }
     }

@@ -48,4 +48,24 @@ public class LevelTests : EngineTest
         Assert.Equal("Reward 300", Game.LvlRewardText.text);
         Assert.Contains("[AppLovin] banner shown", Printed);
     }
+
+    [Fact]
+    public void CrosshairShowsTheHealthOfTheDinoUnderItAndHidesOnAnythingElse()
+    {
+        StartLevel(0);
+        Game.SendMessage("StartGame");
+        var crosshair = Find<RaycastTodedect>("MainCamera");
+        GameObject dino = GameObject.FindWithTag("Dino");
+        dino.GetComponent<EnemyHealth>().hitpoints = 60;
+        dino.transform.position = crosshair.transform.position + new Vector3(0, 0, 20);
+        Frames(1);
+        Assert.True(crosshair.HealthBar.activeSelf);
+        Assert.True(crosshair.detected);
+        Assert.Equal(60, crosshair.Health.value);
+
+        GameObject.Find("Comp(Clone)").transform.position = crosshair.transform.position + new Vector3(0, 0, 10);
+        Frames(1);
+        Assert.False(crosshair.HealthBar.activeSelf);
+        Assert.False(crosshair.detected);
+    }
 }
