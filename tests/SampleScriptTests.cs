@@ -25,4 +25,25 @@ public class SampleScriptTests : EngineTest
         manager.SendMessage("Panel", "Back");
         Assert.Equal("", Showing());
     }
+
+    [Fact]
+    public void OrbitCameraEasesTowardTheDragAnglesWithinTheLimitsAndTheSliderZoom()
+    {
+        var orbit = new GameObject("OrbitCamera").AddComponent<EVP.CamOrbit>();
+        orbit.target = new GameObject("Target").transform;
+        orbit.ZoomSlider = new GameObject("Zoom").AddComponent<Slider>();
+        orbit.ZoomSlider.value = 20;
+        float Distance() => Vector3.Distance(orbit.transform.position, orbit.target.position);
+
+        Frames(1);
+        Assert.Equal(10 + 10 * 4 * FrameTime, Distance(), 3);
+        EngineHost.SetAxis("Mouse Y", -100);
+        EngineHost.SetAxis("Mouse X", 2);
+        Frames(1);
+        Assert.InRange(orbit.transform.eulerAngles.x, 5, 20);
+        Wait(5);
+        Assert.Equal(80, orbit.transform.eulerAngles.x, 1);
+        Assert.Equal(10, orbit.transform.eulerAngles.y, 1);
+        Assert.Equal(20, Distance(), 1);
+    }
 }

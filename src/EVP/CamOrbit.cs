@@ -101,13 +101,13 @@ namespace EVP
 
             orbitSettings.distance = Mathf.Clamp(orbitSettings.distance, orbitSettings.minDistance, orbitSettings.maxDistance);
 
-            // The damping value is passed as the Lerp factor, which clamps it to 0..1; the default
-            // 4 acts as 1, so zoom snaps with no smoothing.
-            m_orbitDistance = Mathf.Lerp(m_orbitDistance, orbitSettings.distance, orbitSettings.distanceDamping);
+            // Each frame closes distanceDamping * deltaTime of the gap, so zoom eases toward the
+            // wanted distance.
+            m_orbitDistance = Mathf.Lerp(m_orbitDistance, orbitSettings.distance, orbitSettings.distanceDamping * Time.deltaTime);
 
-            // Same clamping applies here: the default orbitDamping of 4 makes the rotation snap to
-            // the target angles.
-            m_transform.rotation = Quaternion.Slerp(m_transform.rotation, Quaternion.Euler(m_orbitY, m_orbitX, 0), orbitSettings.orbitDamping);
+            // The rotation eases toward the target angles the same way, by orbitDamping *
+            // deltaTime.
+            m_transform.rotation = Quaternion.Slerp(m_transform.rotation, Quaternion.Euler(m_orbitY, m_orbitX, 0), orbitSettings.orbitDamping * Time.deltaTime);
 
             // Offsets along the camera's local back axis, so the target stays centred at distance
             // m_orbitDistance.
