@@ -183,7 +183,7 @@ namespace UnityEngine
 
         internal static GameObject FindActive(Predicate<GameObject> match)
         {
-            return objects.Find(gameObject => !gameObject.destroyed && gameObject.activeInHierarchy && match(gameObject));
+            return objects.Find(gameObject => gameObject.activeInHierarchy && match(gameObject));
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace UnityEngine
                 GameObject gameObject = objects[i];
                 foreach (Component component in gameObject.components.ToArray())
                 {
-                    if (component is Behaviour behaviour && !gameObject.destroyed && gameObject.activeInHierarchy)
+                    if (component is Behaviour behaviour && gameObject.activeInHierarchy)
                     {
                         action(behaviour);
                     }

@@ -88,8 +88,8 @@ namespace UnityEngine
             bool received = false;
             foreach (Component component in components.ToArray())
             {
-                MethodInfo method = EngineHost.FindMethod(component.GetType(), methodName, value);
-                if (component is MonoBehaviour && method != null)
+                MethodInfo method = component is MonoBehaviour ? EngineHost.FindMethod(component.GetType(), methodName, value) : null;
+                if (method != null)
                 {
                     received = true;
                     EngineHost.Call(component, method, method.GetParameters().Length == 0 ? null : new[] { value });

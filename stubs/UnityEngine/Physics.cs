@@ -61,7 +61,7 @@ namespace UnityEngine
             foreach (GameObject gameObject in EngineHost.objects)
             {
                 Collider collider = gameObject.GetComponent<Collider>();
-                if (collider == null || gameObject.destroyed || !gameObject.activeInHierarchy)
+                if (collider == null || !gameObject.activeInHierarchy)
                 {
                     continue;
                 }
