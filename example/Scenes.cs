@@ -119,7 +119,8 @@ public static class Scenes
 
     /// <summary>
     /// One layout serves both regions. Spawnpoint is left empty for GameManager.Start to fill with
-    /// W1 to W30 by name; the prefabs wait under an inactive holder.
+    /// W1 to W30 by name; the prefabs wait under an inactive holder. The player and its spawn points
+    /// stand within a dinosaur's minPlayerDist of W1, where level 0's dinosaur starts.
     /// </summary>
     static void Level()
     {
@@ -128,7 +129,7 @@ public static class Scenes
         {
             At("W" + (point + 1), point % 6 * 40, point / 6 * 40);
         }
-        GameObject player = At("Player", -60, -60);
+        GameObject player = At("Player", -15, -15);
         player.tag = "Player";
         player.AddComponent<playercontroller>();
         GameObject view = At("MainCamera", 100, -40);
@@ -157,7 +158,7 @@ public static class Scenes
         game.LoadingBar = Bar(game.LoadinPanel);
         game.LoadingText = Label("LoadingPercent", game.LoadinPanel);
         game.Player = player;
-        game.PlayerSpawnPoint = new[] { At("PlayerSpawn1", -60, -60), At("PlayerSpawn2", 260, -60) };
+        game.PlayerSpawnPoint = new[] { At("PlayerSpawn1", -15, -15), At("PlayerSpawn2", 15, -15) };
         crosshair.HealthBar = Make("HealthBar", game.HudPanel);
         crosshair.Health = crosshair.HealthBar.AddComponent<Slider>();
         GameObject headIcon = Make("HeadIcon", game.HudPanel);
