@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// Plays the game from standard input, one action a line: "&lt;object&gt; &lt;method&gt; [argument]"
 /// clicks a UI button (SendMessage to the active object of that name), "key &lt;KeyCode&gt;" presses
 /// a key for the next frame, "wait &lt;seconds&gt;" lets that much game time pass. After each line it
-/// prints the scene, the panels that show and the texts that show.
+/// prints the scene, the panels and buttons that show and the texts that show.
 /// </summary>
 public static class Program
 {
@@ -34,7 +34,11 @@ public static class Program
         string[] words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 2 && words[0] == "wait")
         {
-            float seconds = float.Parse(words[1], CultureInfo.InvariantCulture);
+            if (!float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
+            {
+                Console.WriteLine("Not a number of seconds: " + words[1]);
+                return;
+            }
             for (float time = FrameTime; time < seconds + FrameTime / 2; time += FrameTime)
             {
                 EngineHost.Frame(FrameTime);
@@ -43,7 +47,12 @@ public static class Program
         }
         if (words.Length == 2 && words[0] == "key")
         {
-            EngineHost.Press(Enum.Parse<KeyCode>(words[1]));
+            if (!Enum.TryParse(words[1], out KeyCode key))
+            {
+                Console.WriteLine("No key named " + words[1]);
+                return;
+            }
+            EngineHost.Press(key);
         }
         else if (words.Length >= 2)
         {
@@ -64,10 +73,20 @@ public static class Program
     static void Show()
     {
         GameObject[] showing = EngineHost.SceneObjects.Where(gameObject => gameObject.activeInHierarchy).ToArray();
-        Console.WriteLine("[" + EngineHost.ActiveScene + "] " + string.Join(", ", showing.Where(gameObject => gameObject.name.EndsWith("Panel")).Select(gameObject => gameObject.name)));
+        GameObject[] listed = showing.Where(gameObject => gameObject.name.EndsWith("Panel") || gameObject.name.EndsWith("Button")).ToArray();
+        Console.WriteLine("[" + EngineHost.ActiveScene + "] " + string.Join(", ", listed.Select(Listed)));
         foreach (Text text in showing.Select(gameObject => gameObject.GetComponent<Text>()).Where(text => text != null))
         {
             Console.WriteLine("  " + text.name + ": " + text.text);
         }
+    }
+
+    /// <summary>
+    /// A panel or button by name; a button that is not interactable is marked " (off)".
+    /// </summary>
+    static string Listed(GameObject gameObject)
+    {
+        Button button = gameObject.GetComponent<Button>();
+        return button != null && !button.interactable ? gameObject.name + " (off)" : gameObject.name;
     }
 }
