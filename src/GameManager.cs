@@ -66,7 +66,7 @@ public class GameManager : MonoBehaviour
     public Text LoadingText;
     /// <summary>
     /// Latches the level-complete screen to a single showing. It is set true in Start and cleared
-    /// after the first Complete coroutine that gets past its delay.
+    /// after the first Complete coroutine that gets past its delay while GamePanel shows.
     /// </summary>
     public bool Togel;
     public AudioSource Audio;
@@ -119,9 +119,9 @@ public class GameManager : MonoBehaviour
         // completion, and a level that spawned none completes as soon as play starts.
         if ((GameObject.FindWithTag("Dino") == null) && GamePanel.activeSelf)
         {
-            // This starts a new Complete coroutine on every frame the condition holds. Togel makes
-            // sure only the first one to finish its 3-second wait shows the panel. The string name
-            // must match the coroutine method's name.
+            // This starts a new Complete coroutine on every frame the condition holds. Togel lets
+            // only the first one to finish its 3-second wait during play show the panel. The
+            // string name must match the coroutine method's name.
             StartCoroutine("Complete");
         }
     }
@@ -649,12 +649,13 @@ public class GameManager : MonoBehaviour
 
     /// <summary>
     /// Waits 3 s before showing the level-complete screen. Togel keeps the many copies started by
-    /// Update from showing the panel or banking the reward more than once.
+    /// Update from showing the panel or banking the reward more than once, and a copy that ends
+    /// after play has left GamePanel (pause, game over, loading) shows nothing.
     /// </summary>
     IEnumerator Complete()
     {
         yield return new WaitForSeconds(3f);
-        if (Togel)
+        if (Togel && GamePanel.activeSelf)
         {
             Gamepanel("LevelCompletePanel");
             Togel = false;

@@ -97,6 +97,18 @@ public class LevelTests : EngineTest
         Assert.Equal("REWARD :30", Game.PPTotalcoinstext.text);
         Game.SendMessage("Gamepanel", "Shop");
         Assert.True(Game.Pausepanel.activeSelf);
+
+        // A level cleared just before the pause completes only after play resumes.
+        Game.SendMessage("Gamepanel", "GamePanel");
+        GameObject.FindWithTag("Dino").GetComponent<EnemyHealth>().hitpoints = 0;
+        Wait(1);
+        Game.SendMessage("Gamepanel", "PausePanel");
+        Wait(3);
+        Assert.True(Game.Pausepanel.activeSelf);
+        Assert.False(Game.LevelCompletePanel.activeSelf);
+        Game.SendMessage("Gamepanel", "GamePanel");
+        Wait(3.2f);
+        Assert.True(Game.LevelCompletePanel.activeSelf);
     }
 
     [Fact]
@@ -143,6 +155,9 @@ public class LevelTests : EngineTest
     {
         StartLevel(0);
         Game.SendMessage("StartGame");
+        // The last dinosaur falls a second before the player does: the game-over panel stays.
+        GameObject.FindWithTag("Dino").GetComponent<EnemyHealth>().hitpoints = 0;
+        Wait(1);
         GameManager.currentScore = 40;
         Game.Player.GetComponent<playercontroller>().hitpoints = 0;
         Frames(2);
@@ -151,6 +166,11 @@ public class LevelTests : EngineTest
         Assert.Equal("REWARD :40", Game.GOTotalCoins.text);
         Assert.Equal(40, PlayerPrefs.GetInt("TotalScore"));
         Assert.Equal(2, Printed.Split("[Audio] GameOver").Length);
+        Wait(3);
+        Assert.True(Game.GameOverPanel.activeSelf);
+        Assert.False(Game.LevelCompletePanel.activeSelf);
+        Assert.Equal(40, PlayerPrefs.GetInt("TotalScore"));
+        Assert.Equal(0, PlayerPrefs.GetInt("DesertLevel"));
     }
 
     [Fact]
