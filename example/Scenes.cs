@@ -179,7 +179,7 @@ public static class Scenes
             var ai = body.AddComponent<DinoAI>();
             (ai.Anim, ai.agent, ai.Audio, ai._health) = (body.AddComponent<Animator>(), body.GetComponent<NavMeshAgent>(), body.GetComponent<AudioSource>(), body.GetComponent<EnemyHealth>());
             (ai.DeadBody, ai.ScorePop, ai.Blood, ai.AttackSound, ai.score) = (deadBody, scorePopup, blood, roar, score);
-            (ai.minPlayerDist, ai.attackdistance, ai.Walkspeed, ai.Runspeed) = (30, 5, 3, 8);
+            (ai.minPlayerDist, ai.attackdistance, ai.Walkspeed, ai.Runspeed, ai.DamageToPlayer) = (30, 5, 3, 8, 30);
             body.AddComponent<MapMarker>().enabled = false;
             var head = Make("Head", body).AddComponent<HeadDeath>();
             head.transform.localPosition = new Vector3(0, 2, 0);

@@ -272,9 +272,8 @@ public class DinoAI : MonoBehaviour {
             Audio.Play();
         }
 
-        // Damage is dealt every frame in range, so the damage per second depends on the frame
-        // rate.
-        Player.GetComponent<playercontroller>().hitpoints -= DamageToPlayer;
+        // DamageToPlayer is dealt per second in range, whatever the frame rate.
+        Player.GetComponent<playercontroller>().hitpoints -= DamageToPlayer * Time.deltaTime;
 
 
 

@@ -236,6 +236,9 @@ public class LevelTests : EngineTest
         Frames(3);
         Assert.True(Playing("Attack"));
         Assert.Equal(97, player.GetComponent<playercontroller>().hitpoints);
+        // One frame twice as long bites as hard as two frames.
+        EngineHost.Frame(2 * FrameTime);
+        Assert.Equal(95, player.GetComponent<playercontroller>().hitpoints, 3);
         Assert.Contains("[Audio] Roar", Printed);
         player.position = dino.transform.position + new Vector3(0, 0, 80);
         ai._health.hitpoints = 90;
