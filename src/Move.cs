@@ -55,7 +55,7 @@ public class Move : MonoBehaviour
 
         }
 
-        if(Input.GetKey(KeyCode.LeftShift))
+        if(Input.GetKey(KeyCode.LeftShift) && translation != 0)
         {
             if(translation != 0)
             {

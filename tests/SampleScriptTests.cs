@@ -104,6 +104,9 @@ public class SampleScriptTests : EngineTest
         Assert.Equal(5 * FrameTime, body.transform.position.z, 3);
         Assert.Equal(75 * FrameTime, body.transform.eulerAngles.y, 3);
         Assert.True(animator.GetBool("IsRunning") && !animator.GetBool("IsWalking"));
+        EngineHost.Hold(KeyCode.LeftShift);
+        Frames(1);
+        Assert.True(animator.GetBool("IsIdle") && !animator.GetBool("IsRunning"));
 
         EngineHost.Press(KeyCode.A);
         Frames(1);
