@@ -290,9 +290,10 @@ public class AdsManager : MonoBehaviour
 
     public void HideBanner()
     {
-        // Banner must have been created first; this destroys it and then hides it.
-        AndroidAdMob.Client.DestroyBanner(Banner.id);
+        // Banner must have been created first; this hides it, destroys it and clears the field.
         Banner.Hide();
+        AndroidAdMob.Client.DestroyBanner(Banner.id);
+        Banner = null;
     }
     public void BannerMEdiamDestroy()
     {
@@ -308,13 +309,15 @@ public class AdsManager : MonoBehaviour
     }
     public void HideBannerMediamRect()
     {
-        AndroidAdMob.Client.DestroyBanner(MEDIUM_RECTANGLE.id);
         MEDIUM_RECTANGLE.Hide();
+        AndroidAdMob.Client.DestroyBanner(MEDIUM_RECTANGLE.id);
+        MEDIUM_RECTANGLE = null;
     }
     public void HideSmartBanner()
     {
-        AndroidAdMob.Client.DestroyBanner(SmartBanner.id);
         SmartBanner.Hide();
+        AndroidAdMob.Client.DestroyBanner(SmartBanner.id);
+        SmartBanner = null;
 
     }
     public void ShowBannerAtTopCenter()
