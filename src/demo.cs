@@ -134,6 +134,10 @@ public class demo : FeatureTab
     public void BannerShow()
     {
 
+        if (Banner != null)
+        {
+            AndroidAdMob.Client.DestroyBanner(Banner.id);
+        }
         // The 300,100 pixel placement is used only when BannerPosition is null.
         Banner = BannerPosition != null ? AndroidAdMob.Client.CreateAdBanner((TextAnchor)BannerPosition, GADBannerSize.BANNER) : AndroidAdMob.Client.CreateAdBanner(300, 100, GADBannerSize.BANNER);
 
@@ -142,6 +146,10 @@ public class demo : FeatureTab
     public void FullBannerShow()
     {
 
+        if (FULL_BANNER != null)
+        {
+            AndroidAdMob.Client.DestroyBanner(FULL_BANNER.id);
+        }
         FULL_BANNER = BannerPosition != null ? AndroidAdMob.Client.CreateAdBanner((TextAnchor)BannerPosition, GADBannerSize.FULL_BANNER) : AndroidAdMob.Client.CreateAdBanner(300, 100, GADBannerSize.FULL_BANNER);
 
     }
@@ -149,6 +157,10 @@ public class demo : FeatureTab
     public void BannerLeaderboarShow()
     {
 
+        if (LEADERBOARD != null)
+        {
+            AndroidAdMob.Client.DestroyBanner(LEADERBOARD.id);
+        }
         // Stored as LEADERBOARD but created at LARGE_BANNER size.
         LEADERBOARD = BannerPosition != null ? AndroidAdMob.Client.CreateAdBanner((TextAnchor)LeaderboardBannerPostion, GADBannerSize.LARGE_BANNER) : AndroidAdMob.Client.CreateAdBanner(300, 100, GADBannerSize.LARGE_BANNER);
 
@@ -157,6 +169,10 @@ public class demo : FeatureTab
     public void BannerMediamShow()
     {
 
+        if (MEDIUM_RECTANGLE != null)
+        {
+            AndroidAdMob.Client.DestroyBanner(MEDIUM_RECTANGLE.id);
+        }
         MEDIUM_RECTANGLE = BannerPosition != null ? AndroidAdMob.Client.CreateAdBanner((TextAnchor)MediamPosition, GADBannerSize.MEDIUM_RECTANGLE) : AndroidAdMob.Client.CreateAdBanner(300, 100, GADBannerSize.MEDIUM_RECTANGLE);
 
     }
@@ -187,6 +203,10 @@ public class demo : FeatureTab
 
     public void SmartBannerShow()
     {
+        if (SmartBanner != null)
+        {
+            AndroidAdMob.Client.DestroyBanner(SmartBanner.id);
+        }
         SmartBanner = AndroidAdMob.Client.CreateAdBanner(SmartBannerPosition, GADBannerSize.SMART_BANNER);
 
     }
