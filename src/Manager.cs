@@ -16,8 +16,6 @@ public class Manager : MonoBehaviour
 	public GameObject DailyBonusPanel;
 	public GameObject AdsPanel;
 
-    static System.Collections.Generic.Dictionary<string, int> eo = null;
-
 	void Start ()//When the app start or the scene becomes active this will happen first
 	{
         
