@@ -109,15 +109,15 @@ public class GunSelection : MonoBehaviour
 		NameText.text = GunName[GunIndex].ToString();
 		if (PlayerPrefs.GetInt("UNLOCK" + GunIndex) == 1)
 		{
-			BuyButton.SetActive(value: false);
-			SelectButton.SetActive(value: true);
-			GunStatus.SetActive(value: false);
+			BuyButton.SetActive(false);
+			SelectButton.SetActive(true);
+			GunStatus.SetActive(false);
 		}
 		else
 		{
-			BuyButton.SetActive(value: true);
-			SelectButton.SetActive(value: false);
-			GunStatus.SetActive(value: true);
+			BuyButton.SetActive(true);
+			SelectButton.SetActive(false);
+			GunStatus.SetActive(true);
 		}
 	}
 

@@ -28,7 +28,7 @@ public class HeadDeath : MonoBehaviour
 		{
 			if (!MainCamera.GetComponent<RaycastTodedect>().detected)
 			{
-				HeadIcon.SetActive(value: false);
+				HeadIcon.SetActive(false);
 			}
 		}
 	}
@@ -39,10 +39,10 @@ public class HeadDeath : MonoBehaviour
 	/// </summary>
 	public void Death()
 	{
-		Object.Instantiate(DeadBody, Parent.transform.position, Parent.transform.rotation);
-		Object.Instantiate(HeadScore, base.transform.position, base.transform.rotation);
+		Instantiate(DeadBody, Parent.transform.position, Parent.transform.rotation);
+		Instantiate(HeadScore, transform.position, transform.rotation);
 		PlayerPrefs.SetInt("TotalScore", PlayerPrefs.GetInt("TotalScore") + 50);
 		PlayerPrefs.SetInt("TotalDinoKilled", PlayerPrefs.GetInt("TotalDinoKilled") + 1);
-		Object.Destroy(Parent);
+		Destroy(Parent);
 	}
 }

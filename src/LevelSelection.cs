@@ -92,13 +92,13 @@ public class LevelSelection : MonoBehaviour
 			{
 				LevelStatus.sprite = UnlockImage;
 				GoForHunt.interactable = true;
-				LockSprite[level].SetActive(value: false);
+				LockSprite[level].SetActive(false);
 			}
 			else
 			{
 				LevelStatus.sprite = LockImage;
 				GoForHunt.interactable = false;
-				LockSprite[level].SetActive(value: true);
+				LockSprite[level].SetActive(true);
 			}
 		}
 		else if (MenuManager.Sceneselected == "Desert")
@@ -107,13 +107,13 @@ public class LevelSelection : MonoBehaviour
 			{
 				LevelStatus.sprite = UnlockImage;
 				GoForHunt.interactable = true;
-				LockSprite[level].SetActive(value: false);
+				LockSprite[level].SetActive(false);
 			}
 			else
 			{
 				LevelStatus.sprite = LockImage;
 				GoForHunt.interactable = false;
-				LockSprite[level].SetActive(value: true);
+				LockSprite[level].SetActive(true);
 			}
 		}
 	}
