@@ -39,8 +39,6 @@ public class GunSelection : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		// The returned score is discarded, so this read has no effect.
-		PlayerPrefs.GetInt("TotalScore");
 		PlayerPrefs.SetInt("UNLOCK0", 1);
 		// Restores the saved gun. An unsaved key reads as 0, so first launch shows gun 0.
 		SelectGun(PlayerPrefs.GetInt("GUN"));

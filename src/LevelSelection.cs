@@ -58,8 +58,6 @@ public class LevelSelection : MonoBehaviour
 
 	private void Start()
 	{
-		PlayerPrefs.GetInt("ForestLevel");
-		PlayerPrefs.GetInt("DesertLevel");
 		// Completed counts are shown against LevelDes.Length, so the number of descriptions sets
 		// the total for both regions.
 		DesertLevelCompletedtxt.text = PlayerPrefs.GetInt("DesertLevel") + "/" + LevelDes.Length;
