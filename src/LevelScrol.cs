@@ -239,7 +239,7 @@ public class LevelScrol : MonoBehaviour
 		{
 			// Returns without touching the scrollbar for any scene name that is neither Desert nor
 			// Forest.
-			if (!(MenuManager.Sceneselected == "Forest"))
+			if (MenuManager.Sceneselected != "Forest")
 			{
 				return;
 			}
