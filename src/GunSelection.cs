@@ -104,7 +104,7 @@ public class GunSelection : MonoBehaviour
 	public void GunPriceF()
 	{
 		PriceText.text = GunPrice[GunIndex].ToString();
-		NameText.text = GunName[GunIndex].ToString();
+		NameText.text = GunName[GunIndex];
 		if (PlayerPrefs.GetInt("UNLOCK" + GunIndex) == 1)
 		{
 			BuyButton.SetActive(false);

@@ -27,8 +27,7 @@ public class ScrollRectSnap : MonoBehaviour
     void Start()
     {
         // At least two buttons are needed, because spacing is measured from the first two.
-        int bttnLength = bttn.Length;
-        distance = new float[bttnLength];
+        distance = new float[bttn.Length];
 
 
         //Get distance between buttons
