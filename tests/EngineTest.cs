@@ -11,7 +11,7 @@ using Xunit;
 /// </summary>
 public abstract class EngineTest : IDisposable
 {
-    protected const float FrameTime = 1f / 30f;
+    protected const float FrameTime = Program.FrameTime;
     readonly TextWriter console = Console.Out;
     readonly StringWriter output = new StringWriter();
 
